@@ -114,8 +114,8 @@ namespace TormeRio.Display.Builder
                 CabinetWidth = new InfosLVU<string>(i18n.Word("Cabinet width"), $"{base_cabinet.Width}", "mm"),
                 CabinetHeight = new InfosLVU<string>(i18n.Word("Cabinet height"), $"{base_cabinet.Height}", "mm"),
                 CabinetResolution = new InfosLVU<string>(i18n.Word("Cabinet resolution"), $"{base_cabinet.HorizontalResolution} x {base_cabinet.VerticalResolution}", "p"),
-                ScreenSize = new InfosLVU<string>(i18n.Word("Dimensions"), $"{Tools.NumericTools.i32(Math.Round(Tools.NumericTools.f32(widthScreen) / 1000, 2))} ({i18n.Word("Width", LanguageType.Short)}) x {Tools.NumericTools.i32(Math.Round(Tools.NumericTools.f32(heightScreen) / 1000, 2))} ({i18n.Word("Height", LanguageType.Short)})", "m"),
-                ScreenArea = new InfosLVU<double>(i18n.Word("Area"), Tools.NumericTools.i32(Math.Round(Tools.NumericTools.f32(sizeM2) / 1000000, 2)), "m²"),
+                ScreenSize = new InfosLVU<string>(i18n.Word("Dimensions"), $"{Math.Round(Tools.NumericTools.f32(widthScreen) / 1000, 2)} ({i18n.Word("Width", LanguageType.Short)}) x {Math.Round(Tools.NumericTools.f32(heightScreen) / 1000, 2)} ({i18n.Word("Height", LanguageType.Short)})", "m"),
+                ScreenArea = new InfosLVU<double>(i18n.Word("Area"), Math.Round(Tools.NumericTools.f32(sizeM2) / 1000000, 2), "m²"),
                 ScreenDiagonalInInch = new InfosLVU<double>(i18n.Word("Diagonal"), diagonal, "\""),
                 ScreenDiagonalInMeter = new InfosLVU<double>(i18n.Word("Diagonal"), Math.Round(hypot / 1000, 2), "m"),
                 ScreenRatio = new InfosLV<string>(i18n.Word("Ratio"), $"{ratioDisplay} ({ratio})"),
@@ -130,8 +130,8 @@ namespace TormeRio.Display.Builder
             {
                 // Calcul des valeurs complémentaires si cabinet standard
                 double weight_total = cc.Weight * gridCabinetCount; // Poids total
-                int powerAverage = Tools.NumericTools.i32(Math.Floor(Tools.NumericTools.f32(cc.AveragePowerConsumption) * sizeM2 / 1000000));
-                int powerMax = Tools.NumericTools.i32(Math.Floor(Tools.NumericTools.f32(cc.MaxPowerConsumption) * sizeM2 / 1000000));
+                int powerAverage = Tools.NumericTools.i32(Math.Floor(Tools.NumericTools.f64(cc.AveragePowerConsumption) * sizeM2 / 1000000));
+                int powerMax = Tools.NumericTools.i32(Math.Floor(Tools.NumericTools.f64(cc.MaxPowerConsumption) * sizeM2 / 1000000));
                 double price_total = cc.CabinetPrice * sizeM2 / 1000000; // Prix du matériel
                 double timeWorkforce_total = 0; // Durée de main d'oeuvre
                 double priceWorkforce_total = 0; // Prix de la main d'oeuvre

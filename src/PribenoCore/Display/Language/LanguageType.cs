@@ -1,0 +1,8 @@
+namespace PribenoCore.Display.Language
+{
+    public enum LanguageType
+    {
+        Long,
+        Short
+    }
+}
