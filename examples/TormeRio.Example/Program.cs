@@ -35,7 +35,7 @@ namespace TormeRio.Example
                 gradient_end = new MColor(255, 0, 200, 120)
             };
 
-            (byte[] png, BaseInfos infos, CabinetLink cabinetLink, SizeLink sizeLink) = builder.BuildIt(int.Parse(args[0]), int.Parse(args[1]));
+            (byte[] png, BaseInfos infos, _, _) = builder.BuildIt(int.Parse(args[0]), int.Parse(args[1]));
             if (png == null)
             {
                 Console.Error.WriteLine("The request is too small for one cabinet.");
