@@ -171,6 +171,7 @@ namespace TormeRio.Display.Builder
             {
                 Image image_grid = MediaDrawingMgr.GetGrid(); //Source
                 gr.DrawImage(image_grid, new Rectangle(0, 0, Tools.NumericTools.i32(image_grid.Width / Tools.NumericTools.f32(hr_screen) * canvas_width), Tools.NumericTools.i32(image_grid.Height / Tools.NumericTools.f32(vr_screen) * canvas_height)));
+                image_grid.Dispose();
             }
 
             if (image != null)
@@ -178,6 +179,7 @@ namespace TormeRio.Display.Builder
                 MemoryStream ms = new MemoryStream(image);
                 Image img_tmp = Image.FromStream(ms);
                 gr.DrawImage(img_tmp, new Rectangle(0, 0, Tools.NumericTools.i32(img_tmp.Width / Tools.NumericTools.f32(hr_screen) * canvas_width), Tools.NumericTools.i32(img_tmp.Height / Tools.NumericTools.f32(vr_screen) * canvas_height)));
+                img_tmp.Dispose();
             }
 
             
@@ -209,6 +211,7 @@ namespace TormeRio.Display.Builder
 
             Image image_man = MediaDrawingMgr.GetMan(); //Source
             gr.DrawImage(image_man, new Rectangle(man_offset_width, man_offset_height, man_width, man_height));
+            image_man.Dispose();
 
             byte[] bytes;
             using (MemoryStream ms = new MemoryStream())
@@ -216,6 +219,8 @@ namespace TormeRio.Display.Builder
                 bm.Save(ms, System.Drawing.Imaging.ImageFormat.Png);
                 bytes = ms.ToArray();
             }
+            gr.Dispose();
+            bm.Dispose();
 
             return (bytes, bi, cl,sl);
         }
