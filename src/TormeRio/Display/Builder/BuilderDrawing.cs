@@ -43,7 +43,7 @@ namespace TormeRio.Display.Builder
             string ratioDisplay = new Fraction(ratio).ToString();
             int widthScreen = (int)(gridWidth * base_cabinet.Width); // Largeur de l'écran
             int heightScreen = (int)(gridHeight * base_cabinet.Height); // Hauteur de l'écran
-            int sizeM2 = (int)(widthScreen * heightScreen); // Taille de l'écran (mm2)
+            int sizeM2 = widthScreen * heightScreen; // Taille de l'écran (mm2)
             double hypot = MathTools.Pythagoras_Hypotenuse(heightScreen, widthScreen);
             double diagonal = MathTools.MillimeterToInch(hypot);
 
@@ -157,8 +157,8 @@ namespace TormeRio.Display.Builder
             }
             
             // Création du bitmap
-            System.Drawing.Bitmap bm = new System.Drawing.Bitmap(canvas_width, canvas_height, PixelFormat.Format24bppRgb);
-            System.Drawing.Graphics gr = System.Drawing.Graphics.FromImage(bm);
+            Bitmap bm = new Bitmap(canvas_width, canvas_height, PixelFormat.Format24bppRgb);
+            Graphics gr = Graphics.FromImage(bm);
             gr.Clear(Tools.ColorTools.ToDrawingColor(backColor));
             gr.CompositingQuality = CompositingQuality.HighQuality;
             gr.SmoothingMode = SmoothingMode.HighQuality;
@@ -186,27 +186,27 @@ namespace TormeRio.Display.Builder
             for (int i = 0; i < gridHeight; i++)
             {
                 int calc_hoffset = Tools.NumericTools.i32(offset_y + i * (fill1_h + line_width));
-                double percent = Math.Round(System.Convert.ToDouble(i) / gridHeight, 2);
+                double percent = Math.Round(Convert.ToDouble(i) / gridHeight, 2);
 
                 MColor fill_color = Tools.ColorTools.Interpolate(gradient_start, gradient_end, percent);
 
                 for (int x = 0; x < gridWidth; x++)
                 {
                     int calc_woffset = Tools.NumericTools.i32(offset_x + x * (fill1_w + line_width));
-                    gr.DrawRectangle(new System.Drawing.Pen(new System.Drawing.SolidBrush(Tools.ColorTools.ToDrawingColor(linesColor)), 1), new System.Drawing.Rectangle(calc_woffset, calc_hoffset, Tools.NumericTools.i32(fill1_w), Tools.NumericTools.i32(fill1_h)));
+                    gr.DrawRectangle(new Pen(new SolidBrush(Tools.ColorTools.ToDrawingColor(linesColor)), 1), new Rectangle(calc_woffset, calc_hoffset, fill1_w, fill1_h));
 
                     if (!gridEnabled && image == null)
-                        gr.FillRectangle(new System.Drawing.SolidBrush(Tools.ColorTools.ToDrawingColor(fill_color)), new System.Drawing.Rectangle(calc_woffset, calc_hoffset, Tools.NumericTools.i32(fill1_w), Tools.NumericTools.i32(fill1_h)));
+                        gr.FillRectangle(new SolidBrush(Tools.ColorTools.ToDrawingColor(fill_color)), new Rectangle(calc_woffset, calc_hoffset, fill1_w, fill1_h));
                 }
             }
 
-            gr.FillRectangle(new System.Drawing.SolidBrush(Tools.ColorTools.ToDrawingColor(backColor)), new Rectangle(Tools.NumericTools.i32(calc_aw), 0, canvas_width, canvas_height));
-            gr.FillRectangle(new System.Drawing.SolidBrush(Tools.ColorTools.ToDrawingColor(backColor)), new Rectangle(0, Tools.NumericTools.i32(calc_ah), canvas_width, canvas_height));
+            gr.FillRectangle(new SolidBrush(Tools.ColorTools.ToDrawingColor(backColor)), new Rectangle(Tools.NumericTools.i32(calc_aw), 0, canvas_width, canvas_height));
+            gr.FillRectangle(new SolidBrush(Tools.ColorTools.ToDrawingColor(backColor)), new Rectangle(0, Tools.NumericTools.i32(calc_ah), canvas_width, canvas_height));
 
-            int man_height = System.Convert.ToInt32((calc_ah * 1800 / heightScreen));
-            int man_width = System.Convert.ToInt32((calc_aw * 700 / widthScreen));
+            int man_height = Convert.ToInt32(calc_ah * 1800 / heightScreen);
+            int man_width = Convert.ToInt32(calc_aw * 700 / widthScreen);
 
-            int man_offset_height = System.Convert.ToInt32(calc_ah - man_height - 2);
+            int man_offset_height = Convert.ToInt32(calc_ah - man_height - 2);
             int man_offset_width = 2;
 
             Image image_man = MediaDrawingMgr.GetMan(); //Source
@@ -216,7 +216,7 @@ namespace TormeRio.Display.Builder
             byte[] bytes;
             using (MemoryStream ms = new MemoryStream())
             {
-                bm.Save(ms, System.Drawing.Imaging.ImageFormat.Png);
+                bm.Save(ms, ImageFormat.Png);
                 bytes = ms.ToArray();
             }
             gr.Dispose();
