@@ -9,15 +9,13 @@ namespace TormeRio.Display.Media
         public static Image GetGrid()
         {
             Stream stream = MediaMgr.GetGrid();
-            Image image = Image.FromStream(stream);
-            return image;
+            return Image.FromStream(stream);
         }
 
         public static Image GetMan()
         {
             Stream stream = MediaMgr.GetMan();
-            Image image = Image.FromStream(stream);
-            return image;
+            return Image.FromStream(stream);
         }
     }
 }
